@@ -117,8 +117,9 @@ namespace ObveLia
                 if (oProfile.Checked)
                 {
                     // This must rebuild exactly the string Directory.GetDirectories returns,
-                    // because GetExportText matches selections by string equality.
-                    string sProfilePath = oPh.sProfileConfigFolder + "\\" + oProfile.Text;
+                    // because GetExportText matches selections by string equality. Path.Combine
+                    // joins the two as GetDirectories does on every system.
+                    string sProfilePath = Path.Combine(oPh.sProfileConfigFolder, oProfile.Text);
                     oSelectedConfigList.Add(sProfilePath);
                 }
             }
@@ -127,7 +128,7 @@ namespace ObveLia
             {
                 if (oProfile.Checked)
                 {
-                    string sMacroPath = oPh.sMacroConfigFolder + "\\" + oProfile.Text;
+                    string sMacroPath = Path.Combine(oPh.sMacroConfigFolder, oProfile.Text);
                     oSelectedMacroList.Add(sMacroPath);
                 }
             }

@@ -12,8 +12,8 @@ namespace ObveLia
     {
         public const string sSaveConfigPath = "C:\\ProgramData\\Pelrito\\AdvanceMode\\RGB\\";
 
-        public string sProfileConfigFolder = "C:\\ProgramData\\Pelrito\\AdvanceMode\\RGB\\Profile";
-        public string sMacroConfigFolder = "C:\\ProgramData\\Pelrito\\AdvanceMode\\RGB\\Macro";
+        public string sProfileConfigFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Pelrito\\AdvanceMode\\RGB\\Profile";
+        public string sMacroConfigFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Pelrito\\AdvanceMode\\RGB\\Macro";
         public string sKeyboardSettingPath = Application.StartupPath + "\\KeyboardSetting.ini"; //键位配置
         /// <summary>
         /// BaseDirectory already ends with a separator, so the path contains a doubled backslash.
