@@ -152,9 +152,26 @@ namespace ObveLia
             }
         }
 
+        /// <summary>
+        /// Mono's ComboBox also raises SelectedIndexChanged while Items.Remove moves the
+        /// selection, which Windows does not; so a change made inside a SelectedIndexChanged
+        /// handler is not raised again.
+        /// </summary>
+        private bool bSelecting = false;
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            base.OnSelectedIndexChanged(e);
+            if (bSelecting)
+                return;
+            bSelecting = true;
+            try
+            {
+                base.OnSelectedIndexChanged(e);
+            }
+            finally
+            {
+                bSelecting = false;
+            }
 
             // Moving focus to the parent after a pick raises OnLostFocus, which repaints the
             // closed box. Parent must be non-null here.
@@ -162,6 +179,17 @@ namespace ObveLia
             {
                 this.Parent.Focus();
             }
+        }
+
+        /// <summary>
+        /// Mono's ComboBox raises Click but not MouseClick, which the settings window listens to,
+        /// so under Mono the mouse-up raises it as Windows does.
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (Type.GetType("Mono.Runtime") != null)
+                OnMouseClick(e);
         }
 
         [Category("Appearance")]
