@@ -424,10 +424,9 @@ namespace ObveLia
 
 
                     key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-                else
                 {
-                    // The value is written only when absent. An existing entry under the same file
-                    // name keeps its old path.
+                    // The value is written only when absent, also into a Run key created just now.
+                    // An existing entry under the same file name keeps its old path.
                     if (key.GetValue(msg) == null)
                     {
                         key.SetValue(msg, excuteFile);//设置为开机自启动
