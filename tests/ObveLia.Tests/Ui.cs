@@ -26,12 +26,14 @@ namespace ObveLia.Tests
             // The user's own profiles and macros are kept aside while the tests run.
             if (Directory.Exists(Root) && !Directory.Exists(Backup))
                 Directory.Move(Root, Backup);
-            AppDomain.CurrentDomain.ProcessExit += delegate
+            EventHandler restore = delegate
             {
                 Reset();
                 if (Directory.Exists(Backup))
                     Directory.Move(Backup, Root);
             };
+            AppDomain.CurrentDomain.DomainUnload += restore;   // the runner's test domain
+            AppDomain.CurrentDomain.ProcessExit += restore;
         }
 
         public static void Reset()
