@@ -1,5 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,6 +35,27 @@ namespace ObveLia.Tests
 
             form.Close();
             Assert.Equal(new[] { "injected key down 81 delivered", "injected key up 81 delivered" }, Ui.Output(() => Ui.Press(81)));
+        }
+
+        [Fact]
+        public void TheStartedProgramsHookTakesTheVirtualKeyboardsKeys()
+        {
+            Ui.Reset();
+            Ui.Write(Ui.Profile("P"), "[Q]\r\nSelectedIndex=8\r\n");
+            string keys = Path.Combine(Path.GetTempPath(), "obvelia-keys.txt");
+            File.WriteAllText(keys, "down 81\nup 81\ndown 87\nup 87\n");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "ObveLia.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["OBVELIA_KEYBOARD"] = keys;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process program = Process.Start(start))
+            {
+                Task<string[]> read = Task.Run(() => Enumerable.Range(0, 4).Select(i => program.StandardOutput.ReadLine()).ToArray());
+                bool done = read.Wait(60000);
+                program.Kill();
+                Assert.True(done, "the program printed no key events");
+                Assert.Equal(new[] { "key down 81 swallowed", "key up 81 swallowed", "key down 87 delivered", "key up 87 delivered" }, read.Result);
+            }
+            Assert.Equal("P", Ui.Setting("Profile", "ProfileName"));
         }
 
         [Fact]
