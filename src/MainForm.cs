@@ -94,7 +94,8 @@ namespace ObveLia
             if (comboBox_Profile.SelectedIndex < 0)
                 return;
             textBox_ProfileName.Text = comboBox_Profile.Text;
-            ini.WriteValue("Profile", "ProfileName", comboBox_Profile.Text, new PathHelper().sProfileMacroSettingPath);
+            PathHelper oPh = new PathHelper();
+            ini.WriteValue(oPh.sProfileSectionName, "ProfileName", comboBox_Profile.Text, oPh.sProfileMacroSettingPath);
         }
 
         private void comboBox_Macro_SelectedIndexChanged(object sender, EventArgs e)
@@ -102,7 +103,8 @@ namespace ObveLia
             if (comboBox_Macro.SelectedIndex < 0)
                 return;
             textBox_MacroName.Text = comboBox_Macro.Text;
-            ini.WriteValue("Macro", "MacroName", comboBox_Macro.Text, new PathHelper().sProfileMacroSettingPath);
+            PathHelper oPh = new PathHelper();
+            ini.WriteValue(oPh.sMacroSectionName, "MacroName", comboBox_Macro.Text, oPh.sProfileMacroSettingPath);
             LoadMacroIniData();
         }
 
