@@ -18,6 +18,7 @@ namespace ObveLia
         private static extern short VkKeyScan(char ch);
 
         private const int KEYEVENTF_KEYUP = 2;
+        private const int LLKHF_INJECTED = 0x10;
 
         /// <summary>
         /// AssignCombinationKey 0 to 7: 启动任务管理器, 结束程序, 剪切, 复制, 粘贴, 保存, 搜索, QQ截图.
@@ -52,9 +53,13 @@ namespace ObveLia
         /// <summary>
         /// dwExtraInfo tells the action: 4 a latched trigger, 2/1 down/up of a macro key in strike
         /// mode 3, 6/5 down/up of a text key in mode 3. Any other key comes on its key-down.
+        /// A key sent by a program (LLKHF_INJECTED), such as this client's own, is passed on as it is.
         /// </summary>
         public void KeyPressHandle(KeyboardHookLib.HookStruct param, out bool handle)
         {
+            handle = false;
+            if ((param.flags & LLKHF_INJECTED) != 0)
+                return;
             IniHelper ini = new IniHelper();
             PathHelper path = new PathHelper();
             string name = new ConvertKeyValueString().ConvertKeyValue2iniStr(new KeysConverter().ConvertToString(param.vkCode));
@@ -66,6 +71,8 @@ namespace ObveLia
             int iIndex = ini.ReadBtnValue(name, "SelectedIndex", path.sKeyConfigPath);
             int iValue = ini.ReadBtnValue(name, iIndex.ToString(), path.sKeyConfigPath);
             handle = iIndex >= 1 && iIndex <= 7;
+            // The key info names the assignment as handled, before a profile key switches the profile.
+            mainForm.BeginInvoke((MethodInvoker)delegate { mainForm.ShowKeyInfo(name); });
             switch (iIndex)
             {
                 case 1:
@@ -117,7 +124,6 @@ namespace ObveLia
                         SendKeyCombination(new[] { MultimediaKeys[iValue] });
                     break;
             }
-            mainForm.BeginInvoke((MethodInvoker)delegate { mainForm.ShowKeyInfo(name); });
         }
 
         /// <summary>
