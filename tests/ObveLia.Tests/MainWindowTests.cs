@@ -31,10 +31,10 @@ namespace ObveLia.Tests
             Assert.Equal("P2", profiles.Text);
             Assert.Equal("M1", macros.Text);
             Assert.Single(form.Get<ListView>("listView_Macro").Items);
-            Assert.Equal(new[] { "injected key down 81 swallowed", "injected key up 81 swallowed" }, Ui.Output(() => Ui.Press(81)));
+            Assert.Equal(new[] { "key down 81 swallowed", "key up 81 swallowed" }, Ui.Output(() => Ui.Press(81)));
 
             form.Close();
-            Assert.Equal(new[] { "injected key down 81 delivered", "injected key up 81 delivered" }, Ui.Output(() => Ui.Press(81)));
+            Assert.Equal(new[] { "key down 81 delivered", "key up 81 delivered" }, Ui.Output(() => Ui.Press(81)));
         }
 
         [Fact]

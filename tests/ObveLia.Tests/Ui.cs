@@ -13,21 +13,30 @@ namespace ObveLia.Tests
 {
     /// <summary>
     /// Test helpers: a fresh settings folder, the main window's controls, modal dialogs answered
-    /// from a timer, and what the Windows API stand-in prints.
+    /// from a timer, and the keys of the Windows API stand-in's virtual keyboard and what it prints.
     /// </summary>
     static class Ui
     {
         public static readonly string Root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Pelrito", "AdvanceMode", "RGB");
         public static readonly string Settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProfileSetting.ini");
         static readonly string Backup = Root + ".before-tests";
+        static readonly string Keyboard = Path.Combine(Path.GetTempPath(), "obvelia-tests-keyboard");
 
         static Ui()
         {
+            // The stand-in reads the virtual keyboard from the first hook on.
+            File.Delete(Keyboard);
+            mkfifo(Keyboard, 0x180);
+            Environment.SetEnvironmentVariable("OBVELIA_KEYBOARD", Keyboard);
             // The user's own profiles and macros are kept aside while the tests run.
             if (Directory.Exists(Root) && !Directory.Exists(Backup))
                 Directory.Move(Root, Backup);
             EventHandler restore = delegate
             {
+                // Without the FIFO, the stand-in's reading thread ends, and the domain can unload.
+                File.Delete(Keyboard);
+                if (keyboard != null)
+                    keyboard.Dispose();
                 Reset();
                 if (Directory.Exists(Backup))
                     Directory.Move(Backup, Root);
@@ -161,15 +170,25 @@ namespace ObveLia.Tests
             return lines;
         }
 
-        public static void Key(int vk, bool up = false, int flags = 0)
+        [DllImport("libc")] static extern int mkfifo(string path, int mode);
+
+        static StreamWriter keyboard;
+
+        /// <summary>
+        /// A key the user pressed or released, written to the stand-in's virtual keyboard. The
+        /// FIFO stays open, and opens once the first hook is installed.
+        /// </summary>
+        public static void Key(int vk, bool up = false, bool ext = false)
         {
-            KeyboardHookLib.keybd_event((Keys)vk, 0, flags | (up ? 2 : 0), 0);
+            if (keyboard == null)
+                keyboard = new StreamWriter(Keyboard) { AutoFlush = true, NewLine = "\n" };
+            keyboard.WriteLine((up ? "up " : "down ") + vk + (ext ? " ext" : ""));
         }
 
-        public static void Press(int vk, int flags = 0)
+        public static void Press(int vk, bool ext = false)
         {
-            Key(vk, false, flags);
-            Key(vk, true, flags);
+            Key(vk, false, ext);
+            Key(vk, true, ext);
         }
     }
 }
