@@ -117,8 +117,8 @@ namespace ObveLia
         private const string sDisplay_NumDianHao = "Pad.";
         private const string sDisplay_NumJiaHao = "Pad+";
         /// <summary>
-        /// This label is only read back, to "Return". ConvertKeyValue2DisplayStr labels the pad
-        /// Enter as plain "Enter".
+        /// The label of the saved name "PadEnter", which reads back to "Return".
+        /// ConvertKeyValue2DisplayStr labels the pad Enter as plain "Enter".
         /// </summary>
         private const string sDisplay_NumEnter = "Pad Enter";
 
@@ -158,6 +158,8 @@ namespace ObveLia
         /// </summary>
         private const string iniPad = "Num";
         private const string iniPadAdd = "Pad+";
+        private const string iniPadEnter = "PadEnter";
+        private const string iniApps = "APP";
 
         /// <summary>
         /// Turns a system key name into its label. Unlisted keys such as letters, digits and F-keys
@@ -495,6 +497,12 @@ namespace ObveLia
                 case iniPad:
                     s = sDisplay_NumLock;
                     break;
+                case iniPadEnter:
+                    s = sDisplay_NumEnter;
+                    break;
+                case iniApps:
+                    s = sDisplay_Apps;
+                    break;
                 // Both numbered Enter names show as plain "Enter".
                 case "Enter1":
                 case "Enter2":
@@ -689,6 +697,12 @@ namespace ObveLia
                 // would.
                 case sDisplay_NumJiaHao:
                     s = iniPadAdd;
+                    break;
+                case sDisplay_NumEnter:
+                    s = iniPadEnter;
+                    break;
+                case sDisplay_Apps:
+                    s = iniApps;
                     break;
                 default:
                     s = sTarget;
