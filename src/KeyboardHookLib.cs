@@ -210,9 +210,9 @@ namespace ObveLia
                 ConvertKeyValueString convertKeyValue = new ConvertKeyValueString();
                 string name = keysConverter.ConvertToString(param.vkCode).ToString();
                 name = convertKeyValue.ConvertKeyValue2iniStr(name);
-                // Flag value 1 (extended) marks the numeric-pad Enter, which has its own INI
-                // section name.
-                if (name == "Enter" && param.flags == 1)
+                // Flag bit 0 (extended) marks the numeric-pad Enter, on press and on release, which
+                // has its own INI section name.
+                if (name == "Enter" && (param.flags & 1) == 1)
                 {
                     name = "PadEnter";
                 }
@@ -438,10 +438,18 @@ namespace ObveLia
                                 // is still passed to the client on key-down below.
                                 if (lParam.ToInt32() > 0 && (wParam == WM_SYSKEYUP || wParam == WM_KEYUP))
                                 {
-                                    // Throws when DefaultKeyValue or AssignKeyValue is missing or
-                                    // non-numeric. Nothing here catches it.
-                                    Keys defaultKey = (Keys)int.Parse(iniHelper.ReadValue(name, "DefaultKeyValue", path.sKeyConfigPath));
-                                    Keys assignKey = (Keys)int.Parse(iniHelper.ReadValue(name, "AssignKeyValue", path.sKeyConfigPath));
+                                    // A missing or non-numeric DefaultKeyValue or AssignKeyValue
+                                    // sends nothing, and the release passes on.
+                                    Keys defaultKey, assignKey;
+                                    try
+                                    {
+                                        defaultKey = (Keys)int.Parse(iniHelper.ReadValue(name, "DefaultKeyValue", path.sKeyConfigPath));
+                                        assignKey = (Keys)int.Parse(iniHelper.ReadValue(name, "AssignKeyValue", path.sKeyConfigPath));
+                                    }
+                                    catch
+                                    {
+                                        break;
+                                    }
                                     switch (iIndex)
                                     {
                                         case 3:

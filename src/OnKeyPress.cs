@@ -63,7 +63,7 @@ namespace ObveLia
             IniHelper ini = new IniHelper();
             PathHelper path = new PathHelper();
             string name = new ConvertKeyValueString().ConvertKeyValue2iniStr(new KeysConverter().ConvertToString(param.vkCode));
-            if (name == "Enter" && param.flags == 1)
+            if (name == "Enter" && (param.flags & 1) == 1)
             {
                 name = "PadEnter";
             }

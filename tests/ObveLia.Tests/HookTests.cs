@@ -118,7 +118,7 @@ namespace ObveLia.Tests
             Ui.Reset();
             // mouse_event prints at once, the key's outcome when the hook has returned
             Assert.Equal(new[] { "injected mouse 0x0020 0 0 0", "injected mouse 0x0040 0 0 0", "key down 114 swallowed", "key up 114 delivered" },
-                Run("[F3]\r\nSelectedIndex=4\r\n4=2\r\n" + Assigned, () => Ui.Press(114)));
+                Run("[F3]\r\nSelectedIndex=4\r\n4=2\r\n", () => Ui.Press(114)));
         }
 
         [Fact]
