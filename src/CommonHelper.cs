@@ -355,7 +355,8 @@ namespace ObveLia
             int maxvalue = 0;
             int[] iarr = new int[200 * 1024];
             // intArr1 collects numbers from one-level names such as "P (2)", and intArr2 from
-            // nested names such as "P (1) (2)". iarr points at whichever array was filled last.
+            // nested names such as "P (1) (2)". iarr points at intArr2 when the selected name is
+            // itself a copy, and otherwise at intArr1.
             int[] intArr1 = new int[200 * 1024];
             int[] intArr2 = new int[200 * 1024];
 
@@ -382,10 +383,10 @@ namespace ObveLia
                             if (index2 > -1)
                             {
                                 strNum = str2.Substring(0, index2);
-                                // Convert.ToInt32 throws if the text between the brackets is not
-                                // numeric, and the exception is not caught here.
-                                intArr2[i] = Convert.ToInt32(strNum);
-                                iarr = intArr2;
+                                // Text between the brackets that is not a number counts as 0.
+                                int.TryParse(strNum, out intArr2[i]);
+                                if (strCombox.IndexOf("(") > -1)
+                                    iarr = intArr2;
                             }
                         }
                         else
@@ -403,7 +404,7 @@ namespace ObveLia
                                 if (index2 > -1)
                                 {
                                     strNum = str1.Substring(0, index2);
-                                    intArr1[i] = Convert.ToInt32(strNum);
+                                    int.TryParse(strNum, out intArr1[i]);
                                     iarr = intArr1;
                                 }
                             }
@@ -472,6 +473,9 @@ namespace ObveLia
                         File.Copy(filename, destFolder + "\\" + Path.GetFileName(filename), true);
                 }
             }
+            // A folder of that name already there is no copy, so no entry is added for it.
+            else
+                return;
 
             combox.Items.Add(sFolder);
             combox.SelectedItem = sFolder;

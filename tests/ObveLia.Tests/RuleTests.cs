@@ -112,15 +112,22 @@ namespace ObveLia.Tests
         }
 
         [Fact]
-        public void AddConfigTakesTheSmallestMissingNumber()
+        public void AddAndCopyTakeTheSmallestMissingNumber()
         {
             Ui.Reset();
-            Directory.CreateDirectory(Path.Combine(Ui.Root, "Macro"));
+            Directory.CreateDirectory(Path.Combine(Ui.Root, "Macro", "Mine"));
             ComboBox combo = new ComboBox();
             combo.Items.AddRange(new object[] { "Default 1", "Default 2", "Default 4", "Mine" });
             new CommonHelper().AddConfig(combo, new Button(), new TextBox(), new Button(), Path.Combine(Ui.Root, "Macro"));
             Assert.Equal("Default 3", combo.Text);
             Assert.True(Directory.Exists(Path.Combine(Ui.Root, "Macro", "Default 3")));
+
+            // A copy of Mine counts Mine's own copies, not a copy's copies, and "(x)" as no number.
+            combo.Items.AddRange(new object[] { "Mine (1)", "Mine (x)", "Mine (2)", "Mine (1) (1)" });
+            combo.SelectedItem = "Mine";
+            new CommonHelper().CopyConfig(0, combo, new TextBox(), new Button(), Path.Combine(Ui.Root, "Macro"));
+            Assert.Equal("Mine (3)", combo.Text);
+            Assert.True(Directory.Exists(Path.Combine(Ui.Root, "Macro", "Mine (3)")));
         }
 
         [Fact]
