@@ -81,6 +81,11 @@ namespace ObveLia.Tests
             Assert.Equal("Escape", convert.ConvertDisplayStr2KeyValue("Esc"));
             Assert.Equal("Q", convert.ConvertKeyValue2iniStr("Q"));
             Assert.Equal("Enter", convert.ConvertKeyValue2DisplayStr("Return"));
+            // The saved pad Enter and Apps names read back to their keys, and their labels save as them.
+            Assert.Equal("Return", convert.ConvertDisplayStr2KeyValue(convert.ConvertiniStr2DisplayStr("PadEnter")));
+            Assert.Equal("Apps", convert.ConvertDisplayStr2KeyValue(convert.ConvertiniStr2DisplayStr(convert.ConvertKeyValue2iniStr("Apps"))));
+            Assert.Equal("PadEnter", convert.ConvertDisplayStr2iniStr(convert.ConvertiniStr2DisplayStr("PadEnter")));
+            Assert.Equal("APP", convert.ConvertDisplayStr2iniStr("Apps"));
         }
 
         [Fact]
