@@ -43,7 +43,8 @@ namespace ObveLia
             get { return _ButtonColor; }
             set
             {
-                DropButtonBrush = BorderBrush;
+                _ButtonColor = value;
+                DropButtonBrush = new SolidBrush(_ButtonColor);
                 this.BackColor = _ButtonColor;
                 this.Invalidate();
             }
@@ -83,8 +84,7 @@ namespace ObveLia
                 {
                     // Everything is drawn into an off-screen bitmap and copied in one DrawImage,
                     // so the overlay appears in a single step.
-                    Bitmap b = new Bitmap(Width, Height);
-
+                    using (Bitmap b = new Bitmap(Width, Height))
                     using (Graphics bg =Graphics.FromImage(b))
                     {
                         bg.Transform = new System.Drawing.Drawing2D.Matrix();
@@ -92,6 +92,7 @@ namespace ObveLia
                         Pen borderPen = new Pen(_borderColor);
                         Rectangle borderRect = new Rectangle(0, 0, Width - 1, Height - 1);
                         bg.DrawRectangle(borderPen, borderRect);
+                        borderPen.Dispose();
 
                         // The button's width follows the system scroll-bar width. It starts at
                         // Width - sbw - 1 and spans y 1 to Height - 2, inside the 1-pixel border.
@@ -114,6 +115,7 @@ namespace ObveLia
                         arrow.AddLine(p2, p3);
                         bg.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                         bg.FillPath(ArrowBrush, arrow);
+                        arrow.Dispose();
                         g.DrawImage(b, 0, 0);
                     }
                 } 
@@ -128,7 +130,7 @@ namespace ObveLia
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             //字体颜色为白色
-            Brush brush = new SolidBrush(Color.White);
+            Brush brush = Brushes.White;
             
             // Index is -1 when there is no item to draw; then nothing is painted.
             if (e.Index > -1)
@@ -138,8 +140,8 @@ namespace ObveLia
                 //如果被选择，item底色为Gray，字体颜色为白色
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(Color.Gray), r);
-                    brush = new SolidBrush(Color.White);
+                    e.Graphics.FillRectangle(Brushes.Gray, r);
+                    brush = Brushes.White;
                 }
                 else
                 {
@@ -198,6 +200,7 @@ namespace ObveLia
             get{ return _borderColor; }
             set
             {
+                _borderColor = value;
                 this.Invalidate();
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -39,6 +40,20 @@ namespace ObveLia.Tests
                 powerUp.Checked = false;
                 Assert.Equal("false", Ui.Setting("checkBoxEx_PowerUp", "checkBoxEx_PowerUp"));
                 Assert.Null(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run").GetValue(run));
+
+                // The language box draws its border and button in the colors set.
+                FlattenCombo box = (FlattenCombo)language;
+                box.BorderColor = Color.Lime;
+                box.ButtonColor = Color.Red;
+                Ui.Pump(200);
+                box.CustomPaint();
+                using (Bitmap shot = new Bitmap(box.Width, box.Height))
+                {
+                    using (Graphics screen = Graphics.FromImage(shot))
+                        screen.CopyFromScreen(box.PointToScreen(Point.Empty), Point.Empty, shot.Size);
+                    Assert.Equal(Color.Lime.ToArgb(), shot.GetPixel(0, 0).ToArgb());
+                    Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(box.Width - 5, 3).ToArgb());
+                }
                 settings.ClickOn("btn_Close");
             });
             Assert.Equal("Export", form.Get<Button>("btn_Export").Text);
