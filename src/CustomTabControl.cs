@@ -73,6 +73,10 @@ namespace ObveLia
                 e.Graphics.FillRectangle(selectedBr, r);//将按钮填充为透明色
                 e.Graphics.DrawString(currentControl.TabPages[index].Text, fnt, normalBr, r, sf);//绘制标签文字
             }
+            sf.Dispose();
+            selectedBr.Dispose();
+            normalBr.Dispose();
+            fnt.Dispose();
         }
 
 

@@ -85,9 +85,10 @@ namespace ObveLia
             if (m.Msg == 0xA3)
             {
                 // LParam packs screen coordinates as low word x and high word y, so 0x00C80064
-                // becomes (100, 200). Only double-clicks inside the client rectangle are
-                // rewritten.
-                if (this.ClientRectangle.Contains(this.PointToClient(new Point(m.LParam.ToInt32()))))
+                // becomes (100, 200). Only its low 32 bits are read, so a 64-bit LParam with a
+                // negative coordinate, left of or above the primary screen, doesn't overflow.
+                // Only double-clicks inside the client rectangle are rewritten.
+                if (this.ClientRectangle.Contains(this.PointToClient(new Point((int)m.LParam.ToInt64()))))
                 {
                     // A caption double-click (WM_NCLBUTTONDBLCLK, HTCAPTION) is turned into a
                     // client hit so the window is not maximized.
@@ -375,23 +376,23 @@ namespace ObveLia
         {
             // Owner-draw for the dark theme. The highlighted row gets a DimGray background and
             // every other row gets black. Text is always white and inset 2 pixels.
-            Brush myBrush = new SolidBrush(Color.White);
+            Brush myBrush = Brushes.White;
             if (e.Index > -1)
             {
                 switch (e.Index)
                 {
                     case -1:
-                        e.Graphics.FillRectangle(new SolidBrush(Color.DimGray), e.Bounds);
-                        myBrush = new SolidBrush(Color.White);
+                        e.Graphics.FillRectangle(Brushes.DimGray, e.Bounds);
+                        myBrush = Brushes.White;
                         break;
                     default:
                         if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                         {
-                            e.Graphics.FillRectangle(new SolidBrush(Color.DimGray), e.Bounds);
-                            myBrush = new SolidBrush(Color.White);
+                            e.Graphics.FillRectangle(Brushes.DimGray, e.Bounds);
+                            myBrush = Brushes.White;
                         }
                         else
-                            e.Graphics.FillRectangle(new SolidBrush(Color.Black), e.Bounds);
+                            e.Graphics.FillRectangle(Brushes.Black, e.Bounds);
                         break;
                 }
                 e.Graphics.DrawString(comboBox_SelectLanguage.Items[e.Index].ToString(), e.Font, myBrush, (float)e.Bounds.Left + 2, e.Bounds.Top);
@@ -430,8 +431,8 @@ namespace ObveLia
                     if (key.GetValue(msg) == null)
                     {
                         key.SetValue(msg, excuteFile);//设置为开机自启动
-                        key.Close();
                     }
+                    key.Close();
                 }
             }
         }
@@ -453,9 +454,9 @@ namespace ObveLia
                     if (key.GetValue(msg) != null)
                     {
                         key.DeleteValue(msg, false);//设置为开机不自启动
-                        key.Close();
                     }
                 }
+                key.Close();
             }
         }
 

@@ -150,12 +150,12 @@ namespace ObveLia
 
         private static readonly char[] separator = new char[] { '\0' };
         /// <summary>
-        /// The buffer length is taken from the path's length, so the section list is cut to that
-        /// many characters. Names are split on NUL, and a trailing empty element can appear.
+        /// The buffer holds 32767 characters, the most that a profile function returns. Names are
+        /// split on NUL, and a trailing empty element can appear.
         /// </summary>
         public string[] ReadSectionNames(string path)
         {
-            int MAXBUFFER = path.Length;
+            int MAXBUFFER = 32767;
             string strLines = new string('\0', MAXBUFFER);
             int Result = GetPrivateProfileSectionNames(strLines, MAXBUFFER, path);
             //将INI文件中的Section转化为string数组类型返回
